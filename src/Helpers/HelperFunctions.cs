@@ -158,8 +158,11 @@ namespace ValdeZo.Helpers
                 {
                     Form errorForm = new Form
                     {
-                        TopMost = true
+                        TopMost = true,
+                        Opacity = 0
                     };
+                    // Mono shows a message box only over an owner that is shown.
+                    errorForm.Show();
 
                     // Wait for 1.5 seconds and then close the form
                     Task.Delay(1500).ContinueWith(t =>
@@ -183,6 +186,8 @@ namespace ValdeZo.Helpers
                         MessageBoxDefaultButton.Button1,
                         MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading
                     );
+                    // Without a site URL or token the client is left unbuilt, so the settings window still opens.
+                    return;
                 }
 
                 // Construct the API URL
