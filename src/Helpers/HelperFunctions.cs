@@ -161,7 +161,8 @@ namespace ValdeZo.Helpers
                         TopMost = true,
                         Opacity = 0
                     };
-                    // Mono shows a message box only over an owner that is shown.
+                    // Mono shows a message box only over an owner that is shown; at Opacity 0 it stays unseen
+                    // where windows can be transparent.
                     errorForm.Show();
 
                     // Wait for 1.5 seconds and then close the form
