@@ -115,10 +115,10 @@ namespace ValdeZo
             string defaultPrinter = Settings.Default.defaultPrinter.ToString();
             if (!String.IsNullOrWhiteSpace(defaultPrinter) && !String.IsNullOrEmpty(defaultPrinter))
             {
-                // FindString matches by prefix and gives -1 when nothing matches, which leaves the
-                // list with no selection; a saved printer that has been removed therefore shows as
+                // FindStringExact matches the whole name and gives -1 when nothing matches, which leaves
+                // the list with no selection; a saved printer that has been removed therefore shows as
                 // unselected.
-                printerSelect.SelectedIndex = printerSelect.FindString(defaultPrinter);
+                printerSelect.SelectedIndex = printerSelect.FindStringExact(defaultPrinter);
             }
         }
 

@@ -127,7 +127,12 @@ namespace ValdeZo.Helpers
             var mStream = new MemoryStream();
             byte[] pData = blob;
             mStream.Write(pData, 0, Convert.ToInt32(pData.Length));
-            var bm = new Bitmap(mStream, false);
+            Bitmap bm;
+            // GDI+ reads a bitmap's stream for as long as the bitmap lives, so a copy is returned.
+            using (var streamBitmap = new Bitmap(mStream, false))
+            {
+                bm = new Bitmap(streamBitmap);
+            }
             mStream.Dispose();
             return bm;
         }
@@ -138,7 +143,10 @@ namespace ValdeZo.Helpers
             using (var ms = new MemoryStream())
             {
                 skImage.Encode(SKEncodedImageFormat.Png, 100).SaveTo(ms);
-                return new Bitmap(ms);
+                using (var streamBitmap = new Bitmap(ms))
+                {
+                    return new Bitmap(streamBitmap);
+                }
             }
         }
 
