@@ -5,13 +5,10 @@ using System;
 using System.Drawing;
 using System.Drawing.Text;
 using System.IO;
-using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using ValdeZo.Properties;
-using static System.Net.Mime.MediaTypeNames;
 
 namespace ValdeZo.Helpers
 {
@@ -32,9 +29,9 @@ namespace ValdeZo.Helpers
             int fontLength = Resources.IRANSansX_Regular.Length;
 
             byte[] fontdata = Resources.IRANSansX_Regular;
-            IntPtr data = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(fontLength);
+            IntPtr data = Marshal.AllocCoTaskMem(fontLength);
 
-            System.Runtime.InteropServices.Marshal.Copy(fontdata, 0, data, fontLength);
+            Marshal.Copy(fontdata, 0, data, fontLength);
 
             tempFontCollection.AddMemoryFont(data, fontLength);
             // Registers the same font memory with GDI as well as the GDI+ collection; the buffer
@@ -87,7 +84,7 @@ namespace ValdeZo.Helpers
 
         public static string getSettingBackgroundColor()
         {
-            string hex = Settings.Default.backgroundColor.ToString();
+            string hex = Settings.Default.backgroundColor;
             // Only the seven-character "#rrggbb" form is accepted; any other length falls back to
             // the dark default.
             if (hex.Length != 7)
@@ -97,7 +94,7 @@ namespace ValdeZo.Helpers
 
         public static string getSettingForegroundColor()
         {
-            string hex = Settings.Default.foregroundColor.ToString();
+            string hex = Settings.Default.foregroundColor;
             // Any length other than seven falls back to white.
             if (hex.Length != 7)
                 hex = "#ffffff";
@@ -106,27 +103,23 @@ namespace ValdeZo.Helpers
 
         public static void setFormBackgroundColor(Form form)
         {
-            Color c = System.Drawing.ColorTranslator.FromHtml(getSettingBackgroundColor());
-            form.BackColor = c;
+            form.BackColor = ColorTranslator.FromHtml(getSettingBackgroundColor());
         }
 
         public static void setFormForegroundColor(Form form)
         {
-            Color c = System.Drawing.ColorTranslator.FromHtml(getSettingForegroundColor());
-            form.ForeColor = c;
+            form.ForeColor = ColorTranslator.FromHtml(getSettingForegroundColor());
         }
 
         public static void setLabelColor(Label label)
         {
-            Color c = System.Drawing.ColorTranslator.FromHtml(getSettingForegroundColor());
-            label.ForeColor = c;
+            label.ForeColor = ColorTranslator.FromHtml(getSettingForegroundColor());
         }
 
         public static Bitmap byteToImage(byte[] blob)
         {
             var mStream = new MemoryStream();
-            byte[] pData = blob;
-            mStream.Write(pData, 0, Convert.ToInt32(pData.Length));
+            mStream.Write(blob, 0, blob.Length);
             Bitmap bm;
             // GDI+ reads a bitmap's stream for as long as the bitmap lives, so a copy is returned.
             using (var streamBitmap = new Bitmap(mStream, false))
@@ -139,7 +132,6 @@ namespace ValdeZo.Helpers
 
         public static Bitmap toBitmap(SKImage skImage)
         {
-            var pixmap = skImage.PeekPixels();
             using (var ms = new MemoryStream())
             {
                 skImage.Encode(SKEncodedImageFormat.Png, 100).SaveTo(ms);
@@ -220,25 +212,17 @@ namespace ValdeZo.Helpers
                 // relative to the client's base URL.
                 endpointAddress = "token-print";
             }
-            var codeObject = new
-            {
-                code = codeValue
-            };
-
             // The code travels as a form parameter in the POST body.
             var request = new RestRequest(endpointAddress, Method.Post)
                 .AddParameter("code", codeValue);
-            RestResponse response = await client.PostAsync(request);
-
-            // You can process the response further if needed
-            return response;
+            return await client.PostAsync(request);
         }
 
         public static string toPersianNumber(string input)
         {
             // Index j holds the Persian digit for the ASCII digit j.
             string[] persian = new string[10] { "۰", "۱", "۲", "۳", "۴", "۵", "۶", "۷", "۸", "۹" };
-            for (int j = 0; j < 10; j++)
+            for (int j = 0; j < persian.Length; j++)
                 input = input.Replace(j.ToString(), persian[j]);
             return input;
         }
