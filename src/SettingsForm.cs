@@ -49,17 +49,17 @@ namespace ValdeZo
         /// </summary>
         private void SettingsForm_Load(object sender, EventArgs e)
         {
-            backgroundColor.Text = Settings.Default.backgroundColor.ToString();
-            foregroundColor.Text = Settings.Default.foregroundColor.ToString();
-            token.Text = Settings.Default.token.ToString();
-            siteUrl.Text = Settings.Default.siteUrl.ToString();
-            printTitle.Text = Settings.Default.printTitle.ToString();
-            endpoint.Text = Settings.Default.endpoint.ToString();
+            backgroundColor.Text = Settings.Default.backgroundColor;
+            foregroundColor.Text = Settings.Default.foregroundColor;
+            token.Text = Settings.Default.token;
+            siteUrl.Text = Settings.Default.siteUrl;
+            printTitle.Text = Settings.Default.printTitle;
+            endpoint.Text = Settings.Default.endpoint;
 
             //// چک کردن و نمایش لوگو
-            string logoCode = Settings.Default.logo.ToString();
+            string logoCode = Settings.Default.logo;
             // An empty logo setting means the built-in logo.
-            if (String.IsNullOrWhiteSpace(logoCode) || String.IsNullOrEmpty(logoCode))
+            if (String.IsNullOrWhiteSpace(logoCode))
             {
                 logoPicture.Image = Resources.galnezo_logo;
             }
@@ -76,12 +76,12 @@ namespace ValdeZo
             }
 
             // چک کردن و نمایش لوگو چاپ
-            string printLogoCode = Settings.Default.printLogo.ToString();
+            string printLogoCode = Settings.Default.printLogo;
             // With no print logo of its own, the print preview falls back to the screen logo, then
             // to the built-in logo.
-            if (String.IsNullOrWhiteSpace(printLogoCode) || String.IsNullOrEmpty(printLogoCode))
+            if (String.IsNullOrWhiteSpace(printLogoCode))
             {
-                if (String.IsNullOrWhiteSpace(logoCode) || String.IsNullOrEmpty(logoCode))
+                if (String.IsNullOrWhiteSpace(logoCode))
                 {
                     // This path is assigned to a local that is not read again; only the picture
                     // box below affects what is shown.
@@ -112,8 +112,8 @@ namespace ValdeZo
 
 
             //چاپگر پیشفرض
-            string defaultPrinter = Settings.Default.defaultPrinter.ToString();
-            if (!String.IsNullOrWhiteSpace(defaultPrinter) && !String.IsNullOrEmpty(defaultPrinter))
+            string defaultPrinter = Settings.Default.defaultPrinter;
+            if (!String.IsNullOrWhiteSpace(defaultPrinter))
             {
                 // FindStringExact matches the whole name and gives -1 when nothing matches, which leaves
                 // the list with no selection; a saved printer that has been removed therefore shows as
@@ -136,7 +136,7 @@ namespace ValdeZo
                 Settings.Default.siteUrl = siteUrl.Text;
                 string selectedPrinterItem = printerSelect.SelectedItem?.ToString();
                 // With no printer picked, the saved default printer is kept and not cleared.
-                if (!String.IsNullOrWhiteSpace(selectedPrinterItem) && !String.IsNullOrEmpty(selectedPrinterItem))
+                if (!String.IsNullOrWhiteSpace(selectedPrinterItem))
                 {
                     Settings.Default.defaultPrinter = selectedPrinterItem;
                 }
