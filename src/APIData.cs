@@ -2,10 +2,6 @@ namespace ValdeZo
 {
     class APIData
     {
-        public APIData()
-        {
-        }
-
         /// <summary>
         /// Response shape of the service; property names stay lower-case with underscores so they
         /// line up with the JSON keys when deserialized.
